@@ -21,7 +21,6 @@ int ioctl(int fd, unsigned long request, ...)
     int result = real_ioctl(fd, request, arg);
     if (result == -1 && errno == ENOTTY && request == TIOCMGET) {
         *(int *)arg = 0;
-        errno = 0;
         return 0;
     }
     return result;

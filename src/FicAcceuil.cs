@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO.Ports;
 using System.Linq;
 using System.Threading;
@@ -150,10 +151,11 @@ namespace DortaLia
             if (s.Count() > 0)
             {
                 // The device sends dot decimals; swapping them for commas lets float.TryParse read
-                // them under a culture whose decimal separator is a comma, e.g. "1013.25;21.5;40"
-                // gives 1013,25, 21,5 and 40.
+                // them under the French culture whatever the system's, e.g. "1013.25;21.5;40"
+                // gives 1013,25, 21,5 and 40, shown in the system's culture.
                 s = s.Replace('.', ',');
                 string[] t1 = s.Split(';');
+                CultureInfo fr = new CultureInfo("fr-FR");
 
                 float pression;
                 float temperature;
@@ -161,9 +163,9 @@ namespace DortaLia
                 // Fewer than three fields, or any field that fails to parse, leaves all three
                 // boxes unchanged; fields after the third are ignored.
                 if (t1.Length >= 3
-                    && float.TryParse(t1[0].ToString(), out pression)
-                    && float.TryParse(t1[1], out temperature)
-                    && float.TryParse(t1[2], out humidite))
+                    && float.TryParse(t1[0].ToString(), NumberStyles.Float, fr, out pression)
+                    && float.TryParse(t1[1], NumberStyles.Float, fr, out temperature)
+                    && float.TryParse(t1[2], NumberStyles.Float, fr, out humidite))
                 {
                     tbPression.Text = pression.ToString();
                     tbTemperature.Text = temperature.ToString();

@@ -117,6 +117,10 @@ namespace DortaLia.Tests
             Assert.Equal("1013,25|21,5|40", boites());
             affichage.Invoke(form, new object[] { "1000;20;50;7" });
             Assert.Equal("1000|20|50", boites());
+            // Sous une culture au point décimal, la virgule n'est pas lue comme séparateur des milliers.
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            affichage.Invoke(form, new object[] { "1013.25;21.5;40" });
+            Assert.Equal("1013.25|21.5|40", boites());
             form.Close();
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Threading;
@@ -66,8 +67,15 @@ namespace DortaLia
             SP1.Parity = Parity.None;
             SP1.DataBits = 8;
             SP1.StopBits = StopBits.One;
-            SP1.Open(); // ouverture du Port
-
+            try
+            {
+                SP1.Open(); // ouverture du Port
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+            {
+                // Si le port est occupé ou débranché, on le dit
+                MessageBox.Show(s + " ne peut pas être ouvert : " + ex.Message);
+            }
 
             // Sinon on le dit et c'est bon
             if (SP1.IsOpen)

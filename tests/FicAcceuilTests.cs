@@ -79,6 +79,10 @@ namespace DortaLia.Tests
         public void StartSansPortNeLanceRien()
         {
             var form = Ouvrir();
+            // Un port débranché depuis le scan ne s'ouvre pas, sans faire tomber le programme.
+            Champ<ComboBox>(form, "cbPorts").Items.Add("/dev/ttyUSB_absent");
+            Champ<ComboBox>(form, "cbPorts").SelectedIndex = 0;
+            Assert.False(Champ<SerialPort>(form, "SP1").IsOpen);
             Champ<Button>(form, "btnStart").PerformClick();
             Assert.Null(Champ<Thread>(form, "calcul"));
             Assert.True(Champ<ComboBox>(form, "cbPorts").Enabled);

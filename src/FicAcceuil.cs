@@ -121,8 +121,8 @@ namespace DortaLia
         {
             try
             {
-                // The loop has no exit of its own; it ends only when Abort is called from the
-                // Start button or from form closing.
+                // The loop has no exit of its own; it ends when Abort is called from the Start
+                // button or from form closing, or when the port fails (device unplugged).
                 while (calcul.IsAlive)
                 {
 
@@ -148,6 +148,16 @@ namespace DortaLia
             {
                 // on affiche un message et on quitte
                 Console.WriteLine((String)ex.ExceptionState);
+            }
+            catch (IOException ex)
+            {
+                // le port a lâché : la lecture s'arrête et on le dit
+                this.BeginInvoke(new EventHandler(delegate
+                {
+                    lecture = false;
+                    activerbtnlecture(false);
+                    MessageBox.Show("Lecture arrêtée : " + ex.Message);
+                }));
             }
         }
         #endregion LectureData

@@ -70,8 +70,13 @@ namespace DortaLia.Tests
                 Champ<Button>(form, "btnStart").PerformClick();
                 Assert.True(cbPorts.Enabled);
                 Attendre(() => !Champ<Thread>(form, "calcul").IsAlive);
-                form.Close();
+
+                // Station débranchée pendant la lecture : la lecture s'arrête, le programme reste.
+                Champ<Button>(form, "btnStart").PerformClick();
                 Arreter(station);
+                Attendre(() => cbPorts.Enabled);
+                Assert.False(Champ<Thread>(form, "calcul").IsAlive);
+                form.Close();
             }
         }
 

@@ -169,8 +169,8 @@ namespace DortaLia
             if (s.Count() > 0)
             {
                 // The device sends dot decimals; swapping them for commas lets float.TryParse read
-                // them under the French culture whatever the system's, e.g. "1013.25;21.5;40"
-                // gives 1013,25, 21,5 and 40, shown in the system's culture.
+                // them under the French culture whatever the system's: "1013.25;21.5;40" gives
+                // 1013,25, 21,5 and 40 on a French system.
                 s = s.Replace('.', ',');
                 string[] t1 = s.Split(';');
                 CultureInfo fr = new CultureInfo("fr-FR");

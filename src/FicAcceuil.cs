@@ -173,7 +173,7 @@ namespace DortaLia
                 // 1013,25, 21,5 and 40 on a French system.
                 s = s.Replace('.', ',');
                 string[] t1 = s.Split(';');
-                CultureInfo fr = new CultureInfo("fr-FR");
+                CultureInfo fr = CultureInfo.GetCultureInfo("fr-FR");
 
                 float pression;
                 float temperature;

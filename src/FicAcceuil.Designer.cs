@@ -65,7 +65,7 @@ namespace DortaLia
             this.cbPorts.Size = new System.Drawing.Size(100, 31);
             this.cbPorts.TabIndex = 1;
             this.cbPorts.SelectedIndexChanged += new System.EventHandler(this.cbPorts_SelectedIndexChanged);
-            this.cbPorts.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cbPorts_MouseClick);
+            this.cbPorts.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cbPorts_MouseDown);
             // 
             // lblBaud
             // 

@@ -226,13 +226,13 @@ namespace DortaLia
         }
         #endregion FicAcceuil_FormClosing
 
-        #region cbPorts_MouseClick
-        private void cbPorts_MouseClick(object sender, MouseEventArgs e)
+        #region cbPorts_MouseDown
+        private void cbPorts_MouseDown(object sender, MouseEventArgs e)
         {
             // The list is rebuilt on every click so newly connected ports appear.
             ObtenirPort();
         }
-        #endregion cbPorts_MouseClick
+        #endregion cbPorts_MouseDown
 
         #endregion Méthodes
 

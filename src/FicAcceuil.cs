@@ -20,7 +20,7 @@ namespace DortaLia
         public FicAcceuil()
         {
             InitializeComponent();
-            activerbtnlecture(false);
+            VerrouillerPorts(false);
         }
         #endregion constructeur X
 
@@ -98,7 +98,7 @@ namespace DortaLia
                     calcul = new Thread(LectureData);
                     calcul.Start();
                     lecture = true;
-                    activerbtnlecture(true);
+                    VerrouillerPorts(true);
                 }
                 else
                 {
@@ -110,7 +110,7 @@ namespace DortaLia
             else
             {
                 lecture = false;
-                activerbtnlecture(false);
+                VerrouillerPorts(false);
                 calcul.Abort();
             }
         }
@@ -155,7 +155,7 @@ namespace DortaLia
                 this.BeginInvoke(new EventHandler(delegate
                 {
                     lecture = false;
-                    activerbtnlecture(false);
+                    VerrouillerPorts(false);
                     MessageBox.Show("Lecture arrêtée : " + ex.Message);
                 }));
             }
@@ -193,16 +193,16 @@ namespace DortaLia
         }
         #endregion Affichage
 
-        #region  activerbtnlecture
-        private void activerbtnlecture(bool active)
+        #region  VerrouillerPorts
+        private void VerrouillerPorts(bool verrouiller)
         {
 
             // The port list is locked while reading so the port cannot be switched under the
             // running thread.
-            cbPorts.Enabled = !active;
+            cbPorts.Enabled = !verrouiller;
 
         }
-        #endregion activerbtnlecture
+        #endregion VerrouillerPorts
 
        
 

@@ -80,7 +80,7 @@ namespace DortaLia
             // Sinon on le dit et c'est bon
             if (SP1.IsOpen)
             {
-                MessageBox.Show(s.ToString() + " est ouvert");
+                MessageBox.Show(s + " est ouvert");
                 ActiverBtnStart(true);
             }
         }
@@ -147,7 +147,7 @@ namespace DortaLia
             catch (ThreadAbortException ex)
             {
                 // on affiche un message et on quitte
-                Console.WriteLine((String)ex.ExceptionState);
+                Console.WriteLine(ex.ExceptionState);
             }
             catch (IOException ex)
             {
@@ -181,7 +181,7 @@ namespace DortaLia
                 // Fewer than three fields, or any field that fails to parse, leaves all three
                 // boxes unchanged; fields after the third are ignored.
                 if (t1.Length >= 3
-                    && float.TryParse(t1[0].ToString(), NumberStyles.Float, fr, out pression)
+                    && float.TryParse(t1[0], NumberStyles.Float, fr, out pression)
                     && float.TryParse(t1[1], NumberStyles.Float, fr, out temperature)
                     && float.TryParse(t1[2], NumberStyles.Float, fr, out humidite))
                 {
